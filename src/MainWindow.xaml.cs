@@ -41,16 +41,16 @@ namespace SalesTaxCalculator
             Decimal _cost = 0,_interest = 0,_finalresult = 0;
 
             try{
-                // Empty or unparsable text becomes 0 instead of an error; parsing uses the current
-                // culture.
-                _cost = Convert.ToDecimal(tbCost.Text);
+                // Empty or unparsable text becomes 0 instead of an error; parsing uses the invariant
+                // culture, as the input filter allows only '.' as the decimal separator.
+                _cost = Convert.ToDecimal(tbCost.Text, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch(Exception x){
                 _cost = 0;
             }
 
             try{
-                _interest = Convert.ToDecimal(tbSalesTax.Text);
+                _interest = Convert.ToDecimal(tbSalesTax.Text, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch(Exception x){
                 _interest = 0;
