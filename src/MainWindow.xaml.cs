@@ -38,7 +38,7 @@ namespace SalesTaxCalculator
 
         private void btnComputeResult()
         {
-            Decimal _cost = 0,_interest = 0,_finalresult = 0;
+            Decimal _cost = 0,_salesTax = 0,_finalresult = 0;
 
             try{
                 // Empty or unparsable text becomes 0 instead of an error; parsing uses the invariant
@@ -50,28 +50,28 @@ namespace SalesTaxCalculator
             }
 
             try{
-                _interest = Convert.ToDecimal(tbSalesTax.Text, System.Globalization.CultureInfo.InvariantCulture);
+                _salesTax = Convert.ToDecimal(tbSalesTax.Text, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch(Exception x){
-                _interest = 0;
+                _salesTax = 0;
             }
            
-            _finalresult = ComputeTax(_cost, _interest);
+            _finalresult = ComputeTax(_cost, _salesTax);
 
             ShowResult(_cost, _finalresult);
 
         }
 
-        private Decimal ComputeTax(Decimal cost, Decimal interest)
+        private Decimal ComputeTax(Decimal cost, Decimal salesTax)
         {
 
             Decimal _tax = 0;
            
             try
             {
-                // Interest is a percentage: cost 50 and interest 8 give 4. An overflow is caught
-                // and yields 0.
-                _tax =  cost  * interest / 100 ;
+                // The sales tax is a percentage: cost 50 and sales tax 8 give 4. An overflow
+                // is caught and yields 0.
+                _tax =  cost  * salesTax / 100 ;
             }
             catch (Exception x)
             {
