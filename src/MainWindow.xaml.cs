@@ -38,7 +38,7 @@ namespace SalesTaxCalculator
 
         private void btnComputeResult()
         {
-            Decimal _cost = 0,_salesTax = 0,_finalresult = 0;
+            Decimal _cost = 0,_salesTax = 0,_tax = 0;
 
             try{
                 // Empty or unparsable text becomes 0 instead of an error; parsing uses the invariant
@@ -56,9 +56,9 @@ namespace SalesTaxCalculator
                 _salesTax = 0;
             }
            
-            _finalresult = ComputeTax(_cost, _salesTax);
+            _tax = ComputeTax(_cost, _salesTax);
 
-            ShowResult(_cost, _finalresult);
+            ShowResult(_cost, _tax);
 
         }
 
@@ -81,20 +81,20 @@ namespace SalesTaxCalculator
         }
 
         private void ShowResult(Decimal cost, Decimal tax) {
-            Decimal _cost = 0;
+            Decimal _totalCost = 0;
             try
             {
-                _cost = cost + tax;
+                _totalCost = cost + tax;
             }
             catch (Exception x)
             {
-                _cost = 0;
+                _totalCost = 0;
             }
 
             // Math.Round on decimal rounds half to even, so 4.125 shows as "$4.12"; en-US fixes
             // the dollar format regardless of system culture.
             tblTax.Text = (Math.Round(tax,2)).ToString("c", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
-            tblTotalCost.Text = (Math.Round(_cost,2)).ToString("c", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
+            tblTotalCost.Text = (Math.Round(_totalCost,2)).ToString("c", System.Globalization.CultureInfo.CreateSpecificCulture("en-US"));
         }
 
         private void Hyperlink_RequestNavigate(object sender, RequestNavigateEventArgs e)
